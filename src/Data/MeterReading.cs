@@ -65,8 +65,8 @@ namespace Forbruk.Data {
         }
 
         public MeterReading PriorReading {
-            // This searches all readings in the session, not only those of the same meter.
-            get { return new XPQuery<MeterReading>(Session).Where(r => r != this).OrderByDescending(r => r.Timestamp).FirstOrDefault(); }
+            // The same meter's latest reading before this one's timestamp.
+            get { return new XPQuery<MeterReading>(Session).Where(r => r != this && r.Meter == Meter && r.Timestamp < Timestamp).OrderByDescending(r => r.Timestamp).FirstOrDefault(); }
         }
 
         protected override void OnSaving() {

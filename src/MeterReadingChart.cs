@@ -1,0 +1,29 @@
+using System.Linq;
+using DevExpress.Xpo;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using Forbruk.Data;
+
+namespace Forbruk {
+    public partial class MeterReadingChart : XtraForm {
+        readonly UnitOfWork uow = new UnitOfWork();
+
+        public MeterReadingChart() {
+            InitializeComponent();
+            Refresh();
+        }
+
+        // One series per meter: its consumption on each day.
+        public override void Refresh() {
+            chartControl.Series.Clear();
+            foreach(var meter in new XPQuery<MeterReadingAccumulated>(uow).GroupBy(a => a.MeterReading.Meter)) {
+                Series series = new Series(meter.Key.Name, ViewType.Line);
+                foreach(var day in meter.GroupBy(a => a.Date).OrderBy(d => d.Key)) {
+                    series.Points.Add(new SeriesPoint(day.Key, day.Sum(a => a.Value)));
+                }
+                chartControl.Series.Add(series);
+            }
+            base.Refresh();
+        }
+    }
+}
