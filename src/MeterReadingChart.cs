@@ -13,7 +13,6 @@ namespace Forbruk {
             Refresh();
         }
 
-        // One series per meter: its consumption on each day.
         public override void Refresh() {
             chartControl.Series.Clear();
             foreach(var meter in new XPQuery<MeterReadingAccumulated>(uow).GroupBy(a => a.MeterReading.Meter)) {

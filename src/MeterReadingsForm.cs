@@ -1,19 +1,16 @@
-using DevExpress.Xpo;
-using DevExpress.XtraEditors;
 using Forbruk.Data;
 
 namespace Forbruk {
-    public partial class MeterReadingsForm : XtraForm {
-        readonly XPCollection<MeterReading> readings = new XPCollection<MeterReading>(new UnitOfWork());
-
+    public class MeterReadingsForm : GridForm<MeterReading> {
         public MeterReadingsForm() {
-            InitializeComponent();
-            gridControl.DataSource = readings;
-        }
-
-        public override void Refresh() {
-            readings.Reload();
-            base.Refresh();
+            gridView.OptionsBehavior.Editable = false;
+            gridView.Columns.AddVisible("Timestamp", "Tidspunkt");
+            gridView.Columns.AddVisible("Meter.Name", "Måler");
+            gridView.Columns.AddVisible("Value", "Verdi");
+            gridView.Columns.AddVisible("UnitCost", "Enhetspris");
+            gridView.Columns.AddVisible("Increase", "Økning");
+            gridView.Columns.AddVisible("TotalCost", "Totalkostnad");
+            Text = "Avlesninger";
         }
     }
 }

@@ -1,10 +1,8 @@
-// Stand-in for DevExpress XPO: the persistent objects of a data layer live in one XML file, no database server.
+// Stand-in for DevExpress XPO: the objects live in one XML file, not in a database.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -34,7 +32,7 @@ namespace DevExpress.Xpo {
         internal XmlDataLayer(string path) {
             this.path = path;
             if(!File.Exists(path)) Save();
-            Session session = new Session(this) { Loading = true };
+            Session session = new Session { Layer = this, Loading = true };
             List<XElement> elements = XElement.Load(path).Elements().ToList();
             foreach(XElement e in elements) {
                 Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(e.Name.LocalName)).First(t => t != null);
@@ -45,7 +43,7 @@ namespace DevExpress.Xpo {
                 foreach(PropertyInfo p in Persistent(Objects[i])) {
                     XAttribute a = elements[i].Attribute(p.Name);
                     if(a != null) p.SetValue(Objects[i], typeof(XPObject).IsAssignableFrom(p.PropertyType) ? Objects.Find(o => o.Oid == (int)a)
-                        : p.PropertyType == typeof(DateTime) ? (DateTime)a : Convert.ChangeType(a.Value, p.PropertyType, CultureInfo.InvariantCulture));
+                        : TypeDescriptor.GetConverter(p.PropertyType).ConvertFromInvariantString(a.Value));
                 }
             }
             Objects.ForEach(o => o.IsLoading = false);
@@ -64,49 +62,38 @@ namespace DevExpress.Xpo {
     }
 
     public class Session : Component {
-        readonly XmlDataLayer layer;
+        internal XmlDataLayer Layer = (XmlDataLayer)XpoDefault.DataLayer;
         internal readonly List<XPObject> Created = new List<XPObject>();
-        readonly List<XPObject> deleted = new List<XPObject>();
+        internal readonly List<XPObject> Deleted = new List<XPObject>();
         internal bool Loading;
 
-        public Session() : this((XmlDataLayer)XpoDefault.DataLayer) {
-        }
-
-        internal Session(XmlDataLayer layer) {
-            this.layer = layer;
-        }
-
         internal List<XPObject> Objects {
-            get { return layer.Objects.Concat(Created).Except(deleted).ToList(); }
+            get { return Layer.Objects.Concat(Created).Except(Deleted).ToList(); }
         }
 
         public bool IsNewObject(object theObject) {
-            return !layer.Objects.Contains(theObject);
+            return !Layer.Objects.Contains(theObject);
         }
 
         public void Delete(object theObject) {
-            if(!Created.Remove((XPObject)theObject)) deleted.Add((XPObject)theObject);
-        }
-
-        // OnSaving runs once for each new or changed object, and for the objects made meanwhile; all are then saved together.
-        protected void Commit() {
-            HashSet<XPObject> saved = new HashSet<XPObject>();
-            for(List<XPObject> todo; (todo = Objects.Where(o => (o.Changed || Created.Contains(o)) && saved.Add(o)).ToList()).Count > 0; ) {
-                todo.ForEach(o => o.Save());
-            }
-            Created.ForEach(o => o.Oid = ++layer.LastOid);
-            layer.Objects.AddRange(Created);
-            layer.Objects.RemoveAll(deleted.Contains);
-            layer.Objects.ForEach(o => o.Changed = false);
-            Created.Clear();
-            deleted.Clear();
-            layer.Save();
+            if(!Created.Remove((XPObject)theObject)) Deleted.Add((XPObject)theObject);
         }
     }
 
     public class UnitOfWork : Session {
+        // OnSaving runs once for each new or changed object, and for the objects made meanwhile; all are then saved together.
         public void CommitChanges() {
-            Commit();
+            HashSet<XPObject> saved = new HashSet<XPObject>();
+            for(List<XPObject> todo; (todo = Objects.Where(o => (o.Changed || Created.Contains(o)) && saved.Add(o)).ToList()).Count > 0; ) {
+                todo.ForEach(o => o.Save());
+            }
+            Created.ForEach(o => o.Oid = ++Layer.LastOid);
+            Layer.Objects.AddRange(Created);
+            Layer.Objects.RemoveAll(Deleted.Contains);
+            Layer.Objects.ForEach(o => o.Changed = false);
+            Created.Clear();
+            Deleted.Clear();
+            Layer.Save();
         }
     }
 
@@ -123,7 +110,7 @@ namespace DevExpress.Xpo {
         }
 
         public int Oid { get; internal set; }
-        public Session Session { get; private set; }
+        public Session Session { get; }
         public bool IsLoading { get; internal set; }
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -145,7 +132,6 @@ namespace DevExpress.Xpo {
             return true;
         }
 
-        // Evaluates a product of members, such as "Increase*UnitCost".
         public object EvaluateAlias(string memberName) {
             return GetType().GetProperty(memberName).GetCustomAttribute<PersistentAliasAttribute>().AliasExpression.Split('*')
                 .Aggregate(1m, (product, member) => product * Convert.ToDecimal(GetType().GetProperty(member.Trim()).GetValue(this)));
@@ -154,8 +140,7 @@ namespace DevExpress.Xpo {
         // The objects of T whose property with the same association refers to this one.
         protected XPCollection<T> GetCollection<T>(string propertyName) where T : class {
             string association = GetType().GetProperty(propertyName).GetCustomAttribute<AssociationAttribute>().Name;
-            PropertyInfo owner = typeof(T).GetProperties().First(p => p.PropertyType.IsInstanceOfType(this)
-                && (p.GetCustomAttribute<AssociationAttribute>() ?? new AssociationAttribute(null)).Name == association);
+            PropertyInfo owner = typeof(T).GetProperties().First(p => p.GetCustomAttribute<AssociationAttribute>()?.Name == association);
             return new XPCollection<T>(Session, () => Session.Objects.OfType<T>().Where(o => owner.GetValue(o) == this));
         }
     }
@@ -194,19 +179,9 @@ namespace DevExpress.Xpo {
         }
     }
 
-    public class XPQuery<T> : IEnumerable<T> {
-        readonly Session session;
-
-        public XPQuery(Session session) {
-            this.session = session;
-        }
-
-        public IEnumerator<T> GetEnumerator() {
-            return session.Objects.OfType<T>().GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() {
-            return GetEnumerator();
+    // The objects of T that the session sees when the query is made.
+    public class XPQuery<T> : List<T> {
+        public XPQuery(Session session) : base(session.Objects.OfType<T>()) {
         }
     }
 
@@ -215,7 +190,7 @@ namespace DevExpress.Xpo {
             Name = name;
         }
 
-        public string Name { get; private set; }
+        public string Name { get; }
     }
 
     public sealed class AggregatedAttribute : Attribute {
@@ -226,6 +201,6 @@ namespace DevExpress.Xpo {
             AliasExpression = aliasExpression;
         }
 
-        public string AliasExpression { get; private set; }
+        public string AliasExpression { get; }
     }
 }

@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -50,7 +50,7 @@ namespace DevExpress.XtraBars {
 }
 
 namespace DevExpress.XtraBars.Ribbon {
-    public enum RibbonControlStyle { Default, Office2010 }
+    public enum RibbonControlStyle { Office2010 }
 
     public class ApplicationMenu : PopupMenu {
         public ApplicationMenu(IContainer container) : base(container) {
@@ -79,7 +79,7 @@ namespace DevExpress.XtraBars.Ribbon {
         public RibbonControl Ribbon { get; set; }
     }
 
-    public class RibbonForm : XtraForm {
+    public class RibbonForm : XtraEditors.XtraForm {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
     }
@@ -104,42 +104,32 @@ namespace DevExpress.XtraBars.Ribbon {
         public void BeginInit() {
         }
 
-        // Builds the ribbon's strips: the application button and the toolbar above the pages and their groups.
         public void EndInit() {
-            TabControl pages = new TabControl { Dock = DockStyle.Fill };
-            foreach(RibbonPage page in Pages) {
-                TabPage tab = new TabPage(page.Text);
-                FlowLayoutPanel groups = new FlowLayoutPanel { Dock = DockStyle.Fill };
-                foreach(RibbonPageGroup group in page.Groups) {
-                    GroupBox box = new GroupBox { Text = group.Text, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
-                    ToolStrip strip = new ToolStrip { Dock = DockStyle.None, Location = new Point(3, 16), GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
-                    group.ItemLinks.ForEach(item => strip.Items.Add(Button(item, true, false)));
-                    box.Controls.Add(strip);
-                    groups.Controls.Add(box);
-                }
-                tab.Controls.Add(groups);
-                pages.TabPages.Add(tab);
-                if(page == SelectedPage) pages.SelectedTab = tab;
-            }
-            ToolStrip toolbar = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+            ToolStrip toolbar = new ToolStrip(), pages = new ToolStrip { ImageScalingSize = new Size(32, 32) };
             ToolStripDropDownButton application = new ToolStripDropDownButton(ApplicationButtonText);
-            ((PopupMenu)ApplicationButtonDropDownControl).ItemLinks.ForEach(item => application.DropDownItems.Add(Button(item, false, true)));
+            ((PopupMenu)ApplicationButtonDropDownControl).ItemLinks.ForEach(item => application.DropDownItems.Add(Button(item, false)));
             toolbar.Items.Add(application);
-            Toolbar.ItemLinks.ForEach(item => toolbar.Items.Add(Button(item, false, false)));
+            Toolbar.ItemLinks.ForEach(item => toolbar.Items.Add(Button(item, false)));
+            foreach(RibbonPageGroup group in Pages.SelectMany(p => p.Groups)) {
+                pages.Items.Add(new ToolStripLabel(group.Text + ":"));
+                group.ItemLinks.ForEach(item => pages.Items.Add(Button(item, true)));
+                pages.Items.Add(new ToolStripSeparator());
+            }
             Controls.Add(pages);
             Controls.Add(toolbar);
         }
 
-        static ToolStripItem Button(BarItem item, bool large, bool inMenu) {
+        // A drop-down item opens its menu from its arrow, and its own part raises ItemClick as any other item does.
+        static ToolStripItem Button(BarItem item, bool large) {
             BarButtonItem button = item as BarButtonItem;
             ToolStripItem result;
             if(button != null && button.ButtonStyle == BarButtonStyle.DropDown) {
                 ToolStripSplitButton split = new ToolStripSplitButton();
-                button.DropDownControl.ItemLinks.ForEach(link => split.DropDownItems.Add(Button(link, false, true)));
+                button.DropDownControl.ItemLinks.ForEach(link => split.DropDownItems.Add(Button(link, false)));
                 split.ButtonClick += (s, e) => item.PerformClick();
                 result = split;
             } else {
-                result = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+                result = new ToolStripMenuItem();
                 result.Click += (s, e) => item.PerformClick();
             }
             result.Text = item.Caption;

@@ -27,7 +27,6 @@ namespace DevExpress.XtraEditors {
         }
     }
 
-    // Shows the date and the time.
     public class DateEdit : DateTimePicker {
         public DateEdit() {
             Format = DateTimePickerFormat.Custom;
@@ -46,7 +45,7 @@ namespace DevExpress.XtraEditors {
             Properties = new Repository.RepositoryItemLookUpEdit { Editor = this };
         }
 
-        public Repository.RepositoryItemLookUpEdit Properties { get; private set; }
+        public Repository.RepositoryItemLookUpEdit Properties { get; }
         public event EventHandler EditValueChanged;
 
         public object EditValue {
@@ -85,7 +84,6 @@ namespace DevExpress.LookAndFeel {
         public string SkinName { get; set; }
     }
 
-    // Skins are not drawn.
     public class DefaultLookAndFeel : Component {
         public DefaultLookAndFeel(IContainer container) {
             container.Add(this);
@@ -96,7 +94,7 @@ namespace DevExpress.LookAndFeel {
 }
 
 namespace DevExpress.XtraTab {
-    public enum ClosePageButtonShowMode { Default, InAllTabPageHeaders }
+    public enum ClosePageButtonShowMode { InAllTabPageHeaders }
 }
 
 namespace DevExpress.XtraTabbedMdi {

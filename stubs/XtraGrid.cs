@@ -1,4 +1,4 @@
-// Stand-in for DevExpress XtraGrid, XtraCharts and XtraPivotGrid: the grids are WinForms DataGridViews, ZedGraph draws the chart.
+// Stand-in for DevExpress XtraGrid, XtraCharts and XtraPivotGrid: WinForms grids, and ZedGraph for the chart.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,21 +6,17 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Base;
 using ZedGraph;
 
 namespace DevExpress.XtraGrid {
     public class GridControl : UserControl {
         internal readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
-            AutoGenerateColumns = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+            AutoGenerateColumns = false };
 
         public GridControl() {
             Controls.Add(Grid);
             // A field such as "Meter.Name" is read along its path.
-            Grid.CellFormatting += (s, e) => {
-                string field = Grid.Columns[e.ColumnIndex].Name;
-                if(field.Contains(".")) e.Value = FieldPath.GetValue(Grid.Rows[e.RowIndex].DataBoundItem, field);
-            };
+            Grid.CellFormatting += (s, e) => e.Value = GetValue(Grid.Rows[e.RowIndex].DataBoundItem, Grid.Columns[e.ColumnIndex].Name);
         }
 
         public object DataSource {
@@ -28,28 +24,22 @@ namespace DevExpress.XtraGrid {
             set { Grid.DataSource = value; }
         }
 
-        public BaseView MainView {
+        public Views.Base.BaseView MainView {
             set { value.GridControl = this; }
         }
 
         // The navigator appends a row to the list, or removes the current one.
         public bool UseEmbeddedNavigator {
             set {
-                ToolStrip navigator = new ToolStrip { Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden, Visible = value };
-                navigator.Items.Add("+", null, (s, e) => {
-                    IBindingList list = (IBindingList)DataSource;
-                    list.AddNew();
-                    ((ICancelAddNew)list).EndNew(list.Count - 1);
-                });
+                ToolStrip navigator = new ToolStrip { Dock = DockStyle.Bottom, Visible = value };
+                navigator.Items.Add("+", null, (s, e) => ((IBindingList)DataSource).AddNew());
                 navigator.Items.Add("\u2212", null, (s, e) => {
                     if(Grid.CurrentRow != null) ((IBindingList)DataSource).RemoveAt(Grid.CurrentRow.Index);
                 });
                 Controls.Add(navigator);
             }
         }
-    }
 
-    static class FieldPath {
         internal static object GetValue(object row, string path) {
             foreach(string member in path.Split('.')) {
                 if(row != null) row = row.GetType().GetProperty(member).GetValue(row);
@@ -75,30 +65,26 @@ namespace DevExpress.XtraGrid.Columns {
 
 namespace DevExpress.XtraGrid.Views.Base {
     public class BaseView : Component {
-        internal readonly Columns.GridColumnCollection Columns = new Columns.GridColumnCollection();
-
-        internal GridControl GridControl {
-            set { Columns.GridControl = value; }
-        }
+        internal GridControl GridControl;
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid {
     public class GridOptionsBehavior {
-        internal GridView View;
+        internal GridControl GridControl;
 
         public bool Editable {
-            set { View.Columns.GridControl.Grid.ReadOnly = !value; }
+            set { GridControl.Grid.ReadOnly = !value; }
         }
     }
 
-    public class GridView : BaseView {
-        public new Columns.GridColumnCollection Columns {
-            get { return base.Columns; }
+    public class GridView : Base.BaseView {
+        public Columns.GridColumnCollection Columns {
+            get { return new Columns.GridColumnCollection { GridControl = GridControl }; }
         }
 
         public GridOptionsBehavior OptionsBehavior {
-            get { return new GridOptionsBehavior { View = this }; }
+            get { return new GridOptionsBehavior { GridControl = GridControl }; }
         }
     }
 }
@@ -125,7 +111,6 @@ namespace DevExpress.XtraCharts {
         public List<SeriesPoint> Points { get; } = new List<SeriesPoint>();
     }
 
-    // Draws each series as a line over a date axis.
     public class ChartControl : ZedGraphControl {
         public ChartControl() {
             GraphPane.Title.IsVisible = GraphPane.XAxis.Title.IsVisible = GraphPane.YAxis.Title.IsVisible = false;
@@ -148,7 +133,7 @@ namespace DevExpress.XtraCharts {
 }
 
 namespace DevExpress.XtraPivotGrid {
-    public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
+    public enum PivotArea { RowArea, ColumnArea, DataArea }
 
     public enum PivotGroupInterval { Default, DateYear, DateMonth }
 
@@ -164,10 +149,9 @@ namespace DevExpress.XtraPivotGrid {
         public PivotGroupInterval GroupInterval { get; set; }
     }
 
-    // Shows a row for each value of the row fields and a column for each value of the column fields, each cell the sum of the data field.
+    // A row for each value of the row fields and a column for each value of the column fields, each cell the sum of the data field.
     public class PivotGridControl : DataGridView {
         object dataSource;
-        DataTable table;
 
         public PivotGridControl() {
             ReadOnly = true;
@@ -188,9 +172,9 @@ namespace DevExpress.XtraPivotGrid {
             var rows = ((IEnumerable)dataSource).Cast<object>().Select(r => new { Row = Values(r, PivotArea.RowArea), Column = Values(r, PivotArea.ColumnArea),
                 Value = Convert.ToDouble(Values(r, PivotArea.DataArea)[0]) }).ToList();
             Comparer<object[]> order = Comparer<object[]>.Create((a, b) => a.Zip(b, Comparer.Default.Compare).FirstOrDefault(c => c != 0));
-            table = new DataTable();
+            DataTable table = new DataTable();
             Fields.Where(f => f.Area == PivotArea.RowArea).ToList().ForEach(f => table.Columns.Add(f.Caption));
-            foreach(var column in rows.Select(r => r.Column).OrderBy(c => c, order).Select(c => string.Join(" ", c)).Distinct()) {
+            foreach(string column in rows.Select(r => r.Column).OrderBy(c => c, order).Select(c => string.Join(" ", c)).Distinct()) {
                 table.Columns.Add(column, typeof(double));
             }
             foreach(var row in rows.OrderBy(r => r.Row, order).GroupBy(r => string.Join("\t", r.Row))) {
@@ -200,17 +184,11 @@ namespace DevExpress.XtraPivotGrid {
             base.DataSource = table;
         }
 
-        public object GetCellValue(object[] columnValues, object[] rowValues) {
-            DataRow row = table.Rows.Cast<DataRow>().FirstOrDefault(r => string.Join("\t", r.ItemArray.Take(rowValues.Length)) == string.Join("\t", rowValues));
-            string column = string.Join(" ", columnValues);
-            return row == null || !table.Columns.Contains(column) || row.IsNull(column) ? null : row[column];
-        }
-
         object[] Values(object row, PivotArea area) {
             return Fields.Where(f => f.Area == area).Select(f => {
-                object value = XtraGrid.FieldPath.GetValue(row, f.FieldName);
-                if(f.GroupInterval == PivotGroupInterval.DateYear) return ((DateTime)value).Year;
-                return f.GroupInterval == PivotGroupInterval.DateMonth ? ((DateTime)value).Month : value;
+                object value = XtraGrid.GridControl.GetValue(row, f.FieldName);
+                return f.GroupInterval == PivotGroupInterval.Default ? value
+                    : f.GroupInterval == PivotGroupInterval.DateYear ? ((DateTime)value).Year : ((DateTime)value).Month;
             }).ToArray();
         }
     }

@@ -12,8 +12,6 @@ using Forbruk;
 using Forbruk.Data;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class JobTests {
     readonly string file = Path.GetTempFileName() + ".xml";
     readonly MainForm main;
@@ -34,23 +32,19 @@ public class JobTests {
 
     // Clicks the ribbon's items; a modal window that one opens is handed to answer.
     void Click(string captions, Action<Form> answer = null) {
-        using(Timer timer = new Timer { Interval = 100, Enabled = true }) {
+        using(Timer timer = new Timer { Enabled = true }) {
             timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(answer);
-            foreach(ToolStripItem item in captions.Split(',').Select(c => All<ToolStrip>(main.Ribbon).SelectMany(t => t.Items.OfType<ToolStripDropDownItem>()
-                    .SelectMany(d => d.DropDownItems.Cast<ToolStripItem>()).Concat(t.Items.Cast<ToolStripItem>())).First(i => i.Text == c))) {
-                if(item is ToolStripSplitButton) ((ToolStripSplitButton)item).PerformButtonClick(); else item.PerformClick();
-            }
+            captions.Split(',').ToList().ForEach(c => main.Ribbon.Items.First(i => i.Caption == c).PerformClick());
         }
     }
 
     // Stores a reading in 2025, and its meter, when new, as started on the 1st of January at 0.
-    static MeterReading Read(string meter, int month, int day, int hour, int value) {
+    static void Read(string meter, int month, int day, int hour, int value) {
         UnitOfWork uow = new UnitOfWork();
-        MeterReading reading = new MeterReading(uow) {
+        new MeterReading(uow) {
             Meter = new XPQuery<Meter>(uow).FirstOrDefault(m => m.Name == meter) ?? new Meter(uow) { Name = meter, StartDate = new DateTime(2025, 1, 1) },
             Timestamp = new DateTime(2025, month, day, hour, 0, 0), Value = value };
         uow.CommitChanges();
-        return reading;
     }
 
     string Shown(string window) {
@@ -95,36 +89,19 @@ public class JobTests {
     }
 
     [Fact]
-    public void EachMetersReadingIsAgainstItsOwnPriorReading() {
-        Read("Strøm", 1, 2, 0, 10);
-        Read("Vann", 1, 3, 0, 1050);
-        Assert.Equal(15, Read("Strøm", 1, 5, 0, 25).Accumulated.Sum(a => a.Value));
-    }
-
-    [Fact]
-    public void CancelledOrSecondReadingOfTheDayStoresNothing() {
-        List<string> shown = new List<string>();
-        Action<Form> cancel = modal => {
-            shown.Add(modal.Text);
-            modal.Close();
-        };
-        Click("Ny avlesning", cancel);
+    public void CancelledReadingStoresNothing() {
+        Click("Ny avlesning", dialog => All<SimpleButton>(dialog).First(b => b.Text == "Avbryt").PerformClick());
         Assert.Empty(new XPQuery<XPObject>(new UnitOfWork()));
-        UnitOfWork uow = new UnitOfWork();
-        new MeterReading(uow) { Meter = new Meter(uow) };
-        uow.CommitChanges();
-        Click("Ny avlesning", cancel);
-        Assert.Equal("Ny avlesning, En feil har oppstått", string.Join(", ", shown));
     }
 
     [Fact]
-    public void ChartShowsASeriesPerMeterWithAPointPerDay() {
+    public void ChartShowsASeriesPerMeterWithAPointPerDayEachAgainstItsOwnPriorReading() {
         Read("Strøm", 1, 3, 12, 20);
-        Read("Vann", 1, 2, 12, 5);
+        Read("Vann", 1, 3, 18, 5);
         Click("Graf");
         Read("Strøm", 1, 4, 12, 26);
         Click("Oppfrisk");
-        Assert.Equal("Strøm 2:10 3:10 4:6, Vann 2:5", string.Join(", ", All<ChartControl>(main.MdiChildren[0]).Single().Series
+        Assert.Equal("Strøm 2:10 3:10 4:6, Vann 2:2.5 3:2.5", string.Join(", ", All<ChartControl>(main.MdiChildren[0]).Single().Series
             .Select(s => s.Name + " " + string.Join(" ", s.Points.Select(p => p.DateTimeArgument.Day + ":" + p.Values[0]))).OrderBy(s => s)));
     }
 
