@@ -15,7 +15,7 @@ namespace Forbruk {
 
         public override void Refresh() {
             chartControl.Series.Clear();
-            foreach(var meter in new XPQuery<MeterReadingAccumulated>(uow).GroupBy(a => a.MeterReading.Meter)) {
+            foreach(var meter in new XPQuery<MeterReadingAccumulated>(uow).Where(a => a.MeterReading.Meter != null).GroupBy(a => a.MeterReading.Meter)) {
                 Series series = new Series(meter.Key.Name, ViewType.Line);
                 foreach(var day in meter.GroupBy(a => a.Date).OrderBy(d => d.Key)) {
                     series.Points.Add(new SeriesPoint(day.Key, day.Sum(a => a.Value)));
