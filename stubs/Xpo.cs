@@ -81,7 +81,7 @@ namespace DevExpress.Xpo {
     }
 
     public class UnitOfWork : Session {
-        // OnSaving runs once for each new or changed object, and for the objects made meanwhile; all are then saved together.
+        // OnSaving runs once for each new or changed object, also those made meanwhile; then all are saved.
         public void CommitChanges() {
             HashSet<XPObject> saved = new HashSet<XPObject>();
             for(List<XPObject> todo; (todo = Objects.Where(o => (o.Changed || Created.Contains(o)) && saved.Add(o)).ToList()).Count > 0; ) {

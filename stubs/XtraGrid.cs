@@ -149,7 +149,7 @@ namespace DevExpress.XtraPivotGrid {
         public PivotGroupInterval GroupInterval { get; set; }
     }
 
-    // A row for each value of the row fields and a column for each value of the column fields, each cell the sum of the data field.
+    // Rows by the row fields, columns by the column fields, each cell the sum of the data field.
     public class PivotGridControl : DataGridView {
         object dataSource;
 

@@ -84,8 +84,11 @@ public class JobTests {
             All<SimpleButton>(dialog).First(b => b.Text == "OK").PerformClick();
         });
         Assert.Equal(120, shown);
-        Assert.Equal("4:10 5:10 6:10", string.Join(" ", new XPQuery<MeterReading>(new UnitOfWork()).Last().Accumulated.Select(a => a.Date.Day + ":" + a.Value)));
         Assert.EndsWith(" 09:00:00 Strøm 150 2 30 60", Shown("Avlesninger"));
+        UnitOfWork uow = new UnitOfWork();
+        new XPQuery<MeterReading>(uow).Last().UnitCost = 3;
+        uow.CommitChanges();
+        Assert.Equal("4:10 5:10 6:10", string.Join(" ", new XPQuery<MeterReading>(uow).Last().Accumulated.Select(a => a.Date.Day + ":" + a.Value)));
     }
 
     [Fact]

@@ -90,8 +90,7 @@ namespace Forbruk.Data {
             double perDayIncrease = valueIncrease / dayDivider;
             XPQuery<MeterReadingAccumulated> accums = new XPQuery<MeterReadingAccumulated>(Session);
             for(double i = 0; i < dayDivider; i++) {
-                // An existing row for the same date and reading is reused, so saving again adds
-                // the increase to it again.
+                // An existing row for the same date and reading is reused and its value replaced.
                 MeterReadingAccumulated accum = accums.Where(a => a.Date == fromDate.AddDays(i) && a.MeterReading == this).FirstOrDefault();
                 if(accum == null) {
                     accum = new MeterReadingAccumulated(Session) { Date = fromDate.AddDays(i), Cost = UnitCost, MeterReading = this };
@@ -99,7 +98,7 @@ namespace Forbruk.Data {
                 if(Session.IsNewObject(accum)) {
                     Trace.TraceInformation("Created accumulated reading for {0}", accum.Date);
                 }
-                accum.Value += perDayIncrease;
+                accum.Value = perDayIncrease;
             }
             // Increase is stored so that the TotalCost alias, Increase times UnitCost, can be
             // evaluated.
